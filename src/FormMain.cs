@@ -1141,7 +1141,7 @@ namespace GarleVan
                         case PROCESS_STEP.SendData:
                             // Any bytes already waiting are read off before the send, so a late
                             // reply to an earlier frame is not taken as the answer to this one.
-                            sP.Read(bufferRx, 0, sP.BytesToRead);
+                            if (sP.BytesToRead > 0) sP.Read(bufferRx, 0, sP.BytesToRead);
                             sP.Write(buf, 0, buf.Length);
                             processStep = PROCESS_STEP.CheckFrameHead;
                             // The retry count is reset after every successful send, so each step
@@ -1527,7 +1527,7 @@ namespace GarleVan
                     cntRetry--;
                     if (cntRetry > 0)
                     {
-                        sP.Read(bufferRx, 0, sP.BytesToRead);
+                        if (sP.BytesToRead > 0) sP.Read(bufferRx, 0, sP.BytesToRead);
                         // The last built frame in buf is sent again unchanged, so a resend never
                         // rebuilds or skips a step.
                         sP.Write(buf, 0, buf.Length);

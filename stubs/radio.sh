@@ -14,5 +14,4 @@ trap 'kill $socat $stub 2>/dev/null; exit 0' INT TERM EXIT
 while [ ! -e "$side" ] || [ ! -e "$port" ]; do sleep 0.1; done
 mono "$exe" "$side" "$@" &
 stub=$!
-echo "radio on $port $*"
 wait $stub

@@ -39,6 +39,7 @@ class DeviceStub
         {
             // Laid out as the program's bufferRx: 0x8E, four header bytes, payload, CRC, 0x8F.
             byte[] frame = new byte[1024];
+            Console.WriteLine("listening on " + args[0] + ", maker code " + settings["--code"]);
             while (true)
             {
                 int head = port.ReadByte();

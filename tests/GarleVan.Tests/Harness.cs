@@ -170,6 +170,14 @@ sealed class Radio : IDisposable
         get { return Log.Where(l => l.StartsWith("cmd 3 ")).Select(l => l.Substring(10, l.IndexOf(" ->") - 10).Replace(" data ", " ")).ToList(); }
     }
 
+    /// <summary>
+    /// The ids of the objects read, in order.
+    /// </summary>
+    public List<string> Reads
+    {
+        get { return Log.Where(l => l.StartsWith("cmd 2 ")).Select(l => l.Substring(10, 6)).ToList(); }
+    }
+
     public static string Root
     {
         get
@@ -188,5 +196,79 @@ sealed class Radio : IDisposable
         Process.Start("kill", process.Id.ToString()).WaitForExit();
         process.WaitForExit(5000);
         Ui.Pump(() => !File.Exists(Ui.Port), 5);
+    }
+}
+
+/// <summary>
+/// The other side of a port pair, played by the test: it notes each frame the program sends and
+/// answers it with a bare reply carrying the given result code, or not at all.
+/// </summary>
+sealed class Responder : IDisposable
+{
+    public const string Port = "/tmp/garlevan-test-port";
+    private readonly Process socat;
+    private readonly FileStream device;
+    private readonly List<byte[]> frames = new List<byte[]>();
+
+    public Responder(int? result)
+    {
+        string side = "/tmp/garlevan-test-device";
+        socat = Process.Start("socat", "pty,link=" + Port + ",raw,echo=0 pty,link=" + side + ",raw,echo=0");
+        Assert.True(Ui.Pump(() => File.Exists(Port) && File.Exists(side), 5));
+        device = new FileStream(side, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+        new Thread(() => Answer(result)) { IsBackground = true }.Start();
+    }
+
+    public List<byte[]> Frames
+    {
+        get { lock (frames) { return frames.ToList(); } }
+    }
+
+    private void Answer(int? result)
+    {
+        try
+        {
+            while (true)
+            {
+                byte[] frame = new byte[5];
+                while (device.ReadByte() != 0x8E) { }
+                frame[0] = 0x8E;
+                Read(frame, 1, 4);
+                Array.Resize(ref frame, 5 + (frame[3] | (frame[4] << 8)) + 3);
+                Read(frame, 5, frame.Length - 5);
+                lock (frames) { frames.Add(frame); }
+                if (result != null)
+                {
+                    CommandUnit unit = new CommandUnit();
+                    unit.SetCmdUnit(frame[1], result.Value, new UserObjects());
+                    byte[] bytes = unit.GetCmdData();
+                    int crc = UserObjects.CrcValidation(bytes, bytes.Length);
+                    byte[] reply = new byte[] { 0x8E }.Concat(bytes).Concat(new byte[] { (byte)crc, (byte)(crc >> 8), 0x8F }).ToArray();
+                    device.Write(reply, 0, reply.Length);
+                    device.Flush();
+                }
+            }
+        }
+        catch (Exception)
+        {
+            // The port went away with the test.
+        }
+    }
+
+    private void Read(byte[] buffer, int offset, int count)
+    {
+        while (count > 0)
+        {
+            int n = device.Read(buffer, offset, count);
+            offset += n;
+            count -= n;
+        }
+    }
+
+    public void Dispose()
+    {
+        Process.Start("kill", socat.Id.ToString()).WaitForExit();
+        socat.WaitForExit();
+        device.Dispose();
     }
 }

@@ -137,4 +137,95 @@ public class DeviceJobsTests
             Ui.Close(form);
         }
     }
+
+    [Fact]
+    public void AutoWriteWritesEachPluggedRadioOnceAndStepsTheAccount()
+    {
+        FormMain form = Ui.Open(detection: true);
+        Label auto = Ui.Get<Label>(form, "lb_AutoActivate");
+        FillAccountPlatform(form);
+        Ui.Get<CheckBox>(form, "checkBox_accountAdd").Checked = true;
+        Ui.Get<CheckBox>(form, "cB_AutoActivate").Checked = true;
+        Assert.False(Ui.Get<CheckBox>(form, "cB_AutoReadInfo").Checked);
+        using (Dialogs dialogs = new Dialogs())
+        {
+            foreach (string account in new[] { "acc001", "acc002" })
+            {
+                using (Radio radio = new Radio())
+                {
+                    Assert.True(Ui.Pump(() => auto.Text == "自动写入结束!", 15));
+                    Assert.True(Ui.Pump(() => Ui.Get<TextBox>(form, "tB_Account").Text != account, 5));
+                    Ui.Pump(() => false, 4.5);
+                    Assert.Equal(1, radio.Writes.Count(w => w.StartsWith("0x0011")));
+                    Assert.Contains("0x0011 \"" + account + "\"", radio.Writes);
+                }
+                Assert.True(Ui.Pump(() => auto.Text == "", 10));
+            }
+            Assert.Empty(dialogs.Seen);
+        }
+        Ui.Close(form);
+    }
+
+    [Fact]
+    public void DealerPasswordReadFillsBothBoxes()
+    {
+        using (new Radio("--password 8888"))
+        using (Dialogs dialogs = new Dialogs())
+        {
+            FormMain form = Ui.Open();
+            // The maker build shows the button.
+            Ui.Get<Button>(form, "btn_ReadUserPwd").Visible = true;
+            Ui.Get<TextBox>(form, "tB_ComPwd").Text = "8888";
+            Ui.Run(form, "btn_ReadUserPwd");
+            Assert.Equal("8888", Ui.Get<TextBox>(form, "tB_UserOldPwd").Text);
+            Assert.Equal("8888", Ui.Get<TextBox>(form, "tB_UserConfirmPwd").Text);
+            Assert.Equal(new[] { "提示: 完成!" }, dialogs.Seen);
+            Ui.Close(form);
+        }
+    }
+
+    [Fact]
+    public void TextWriteSendsTheTtsTextAsUtf16AndEnds()
+    {
+        using (Radio radio = new Radio("--code YUNH"))
+        using (Dialogs dialogs = new Dialogs())
+        {
+            FormMain form = Ui.Open();
+            Ui.Get<TextBox>(form, "tB_Code").Text = "YUNH";
+            Ui.Get<TextBox>(form, "tB_UnicodeTTS1").Text = "你好A";
+            Ui.Run(form, "btn_UnicodeWrite");
+            Assert.Equal(new[] { "0x0004 \"YUNH\"", "0x0013 \"\"", "0x2006 60-4F-7D-59-41-00" }, radio.Writes);
+            Assert.Empty(dialogs.Seen);
+            Ui.Close(form);
+        }
+    }
+
+    [Fact]
+    public void KeyFunctionsAreWrittenAndReadBack()
+    {
+        string[] keys = { "cB_UserKey_OK_Short", "cB_UserKey_OK_Long", "cB_UserKey_BACK_Short", "cB_UserKey_BACK_Long", "cB_UserKey_POWER_Short", "cB_UserKey_POWER_Long" };
+        string[] choices = { "设备信息播报", "确定", "群组选择", "返回", "背光", "静音" };
+        using (Radio radio = new Radio("--code SHX"))
+        using (new Dialogs())
+        {
+            FormMain form = Ui.Open();
+            Ui.Get<TextBox>(form, "tB_Code").Text = "SHX";
+            Ui.Get<CheckBox>(form, "cB_KeyEnable").Checked = true;
+            for (int i = 0; i < keys.Length; i++)
+            {
+                ComboBox key = Ui.Get<ComboBox>(form, keys[i]);
+                key.Text = choices[i];
+                Ui.Raise(key, "OnDropDownClosed", EventArgs.Empty);
+            }
+            Ui.Run(form, "btn_Write");
+            Assert.Equal(new[] { "0x0126 04-09", "0x0127 01-0B", "0x012F 0C-0D" }, radio.Writes.Where(w => w.StartsWith("0x01")).Distinct());
+            Ui.Close(form);
+
+            form = Ui.Open();
+            Ui.Get<TextBox>(form, "tB_Code").Text = "SHX";
+            Ui.Run(form, "btn_Read");
+            Assert.Equal(choices, keys.Select(k => Ui.Get<ComboBox>(form, k).Text));
+            Ui.Close(form);
+        }
+    }
 }

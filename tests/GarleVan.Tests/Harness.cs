@@ -48,7 +48,7 @@ static class Ui
     /// </summary>
     public static T Raise<T>(Control control, string onEvent, T args)
     {
-        typeof(Control).GetMethod(onEvent, Any).Invoke(control, new object[] { args });
+        control.GetType().GetMethod(onEvent, Any).Invoke(control, new object[] { args });
         return args;
     }
 
@@ -89,7 +89,16 @@ static class Ui
             ports.Items.Add(port);
         }
         ports.Text = port;
-        Get<Button>(form, button).PerformClick();
+        Button click = Get<Button>(form, button);
+        if (click.FindForm() == form)
+        {
+            click.PerformClick();
+        }
+        else
+        {
+            // A button on a tab that the maker code took away is clicked through its event.
+            Raise(click, "OnClick", EventArgs.Empty);
+        }
         Assert.True(Pump(() => !Get<bool>(form, "flagActivate") && Get<Button>(form, "btn_Write").Enabled, 15), "the session did not end");
     }
 

@@ -1,9 +1,10 @@
 #!/bin/bash
 # Starts the program the way a user runs it, with the stand-ins: builds, starts the radio
 # stand-in (stubs/radio.sh) on $RADIO_PORT (default /dev/ttyUSB0) unless one is already there,
-# logging to $RADIO_LOG (default /tmp/radio.log), then runs the program under Mono, with the WMI stand-in naming that
-# port "Quectel USB MI05 COM Port" and the modem-line library preloaded; under Xvfb when there
-# is no display. Options go to the radio stand-in (--code, --password, --imei, ...).
+# logging to $RADIO_LOG (default /tmp/radio.log), then runs the program under Mono, with the
+# WMI stand-in naming that port "Quectel USB MI05 COM Port" and the modem-line library
+# preloaded; under Xvfb when there is no display. Options go to the radio stand-in (--code,
+# --password, --imei, ...).
 cd "$(dirname "$0")/.."
 dotnet build -v q src/GarleVan.csproj >&2 && dotnet build -v q stubs/DeviceStub >&2 || exit 1
 mkdir -p stubs/bin && gcc -shared -fPIC -o stubs/bin/modemlines.so stubs/modemlines.c -ldl || exit 1

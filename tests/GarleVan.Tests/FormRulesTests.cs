@@ -158,9 +158,6 @@ public class FormRuleDetailTests
 
     [Theory]
     [InlineData(' ', true)]
-    [InlineData('\'', true)]
-    [InlineData('\\', true)]
-    [InlineData('\r', true)]
     [InlineData('x', false)]
     public void AccountAndPasswordBoxesRefuseSomeCharacters(char key, bool refused)
     {

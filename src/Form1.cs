@@ -29,21 +29,34 @@ namespace GarleVan
             this.timerImei.Interval = 200;
             this.timerImei.Tick += new EventHandler(this.timerImei_Tick);
             this.timerImei.Start();
-            this.VisibleChanged += new EventHandler(this.timerImei_Tick);
+            this.VisibleChanged += new EventHandler(this.Form1_VisibleChanged);
             this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
         }
 
         private void timerImei_Tick(object sender, EventArgs e)
         {
-            if (this.Visible && (sender != timerImei || shownImei != FormMain.ImeiStr))
+            if (this.Visible && shownImei != FormMain.ImeiStr)
             {
-                shownImei = FormMain.ImeiStr;
-                using (QRCodeGenerator generator = new QRCodeGenerator())
-                using (QRCodeData data = generator.CreateQrCode(shownImei ?? "", QRCodeGenerator.ECCLevel.Q))
-                using (QRCode code = new QRCode(data))
-                {
-                    this.pB_QRCode.Image = code.GetGraphic(5);
-                }
+                DrawImei();
+            }
+        }
+
+        private void Form1_VisibleChanged(object sender, EventArgs e)
+        {
+            if (this.Visible)
+            {
+                DrawImei();
+            }
+        }
+
+        private void DrawImei()
+        {
+            shownImei = FormMain.ImeiStr;
+            using (QRCodeGenerator generator = new QRCodeGenerator())
+            using (QRCodeData data = generator.CreateQrCode(shownImei ?? "", QRCodeGenerator.ECCLevel.Q))
+            using (QRCode code = new QRCode(data))
+            {
+                this.pB_QRCode.Image = code.GetGraphic(5);
             }
         }
 

@@ -6,7 +6,8 @@
 # preloaded; under Xvfb when there is no display. Options go to the radio stand-in (--code,
 # --password, --imei, ...).
 cd "$(dirname "$0")/.."
-dotnet build -v q src/GarleVan.csproj >&2 && dotnet build -v q stubs/DeviceStub >&2 || exit 1
+# DeviceStub references the program, so this builds both.
+dotnet build -v q stubs/DeviceStub >&2 || exit 1
 mkdir -p stubs/bin && gcc -shared -fPIC -o stubs/bin/modemlines.so stubs/modemlines.c -ldl || exit 1
 export RADIO_PORT=${RADIO_PORT:-/dev/ttyUSB0}
 if [ ! -e "$RADIO_PORT" ]; then

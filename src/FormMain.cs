@@ -593,7 +593,7 @@ namespace GarleVan
         /// </summary>
         private void LoadUserPwdData(Datas data)
         {
-            this.data = data;
+            this.data.User_NewPassword = data.User_NewPassword;
             this.tB_UserOldPwd.Text = data.User_NewPassword;
             this.tB_UserConfirmPwd.Text = data.User_NewPassword;
         }
@@ -603,7 +603,7 @@ namespace GarleVan
         /// </summary>
         private void LoadPlatformPwdData(Datas data)
         {
-            this.data = data;
+            this.data.Poc_platform = data.Poc_platform;
             this.lb_UnitmodelID.Text = this.bufData.Dealers_ConfirmPwd;
             this.lb_UnitTypeID.Text = bufData.DeviceVersion;
 

@@ -52,6 +52,7 @@ public class DeviceJobsTests
         {
             FormMain form = Ui.Open();
             Ui.Get<ComboBox>(form, "cbB_Platform").Text = "卓智达";
+            Ui.Get<ComboBox>(form, "cB_network_4G5G").Text = "5G";
             Ui.Run(form, "btn_PlatformAutoRead");
             Assert.Equal("861111111111111", Ui.Get<TextBox>(form, "tB_IMEI").Text);
             Assert.Equal("芯对讲", Ui.Get<ComboBox>(form, "cbB_Platform").Text);
@@ -60,6 +61,9 @@ public class DeviceJobsTests
             Assert.Equal(new[] { "0x0005", "0x001D", "0x0001", "0x0002", "0x002B", "0x0126", "0x0127", "0x012F" }, radio.Reads);
             Assert.Equal(0, Ui.Get<ProgressBar>(form, "progressBar1").Value);
             Assert.Empty(dialogs.Seen);
+            // A write after the read sends the 5G still shown, not the radio's 4G.
+            Ui.Run(form, "btn_Write");
+            Assert.Contains("0x002B 01", radio.Writes);
             Ui.Close(form);
         }
     }
@@ -169,17 +173,23 @@ public class DeviceJobsTests
     [Fact]
     public void DealerPasswordReadFillsBothBoxes()
     {
-        using (new Radio("--password 8888"))
+        using (Radio radio = new Radio("--password 8888"))
         using (Dialogs dialogs = new Dialogs())
         {
             FormMain form = Ui.Open();
             // The maker build shows the button.
             Ui.Get<Button>(form, "btn_ReadUserPwd").Visible = true;
             Ui.Get<TextBox>(form, "tB_ComPwd").Text = "8888";
+            Ui.Get<ComboBox>(form, "cbB_Platform").Text = "善理1.0";
+            Ui.Get<ComboBox>(form, "cB_network_4G5G").Text = "5G";
             Ui.Run(form, "btn_ReadUserPwd");
             Assert.Equal("8888", Ui.Get<TextBox>(form, "tB_UserOldPwd").Text);
             Assert.Equal("8888", Ui.Get<TextBox>(form, "tB_UserConfirmPwd").Text);
             Assert.Equal(new[] { "提示: 完成!" }, dialogs.Seen);
+            // A write after the read sends the platform and 5G still shown.
+            Ui.Run(form, "btn_Write");
+            Assert.Contains("0x001D 04", radio.Writes);
+            Assert.Contains("0x002B 01", radio.Writes);
             Ui.Close(form);
         }
     }

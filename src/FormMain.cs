@@ -460,6 +460,12 @@ namespace GarleVan
         /// <param name="e"></param>
         private void btnWrite_Click(object sender, EventArgs e)
         {
+            // A click while a session runs does nothing, so the port is not replaced under the
+            // worker and no second worker starts.
+            if (flagActivate)
+            {
+                return;
+            }
             if (this.tB_Code.Text == "")
             {
                 MessageBox.Show("机型代码为空!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -534,6 +540,10 @@ namespace GarleVan
         /// <param name="e"></param>
         private void btn_Read_Click(object sender, EventArgs e)
         {
+            if (flagActivate)
+            {
+                return;
+            }
             if (this.tB_Code.Text == "")
             {
                 MessageBox.Show("机型代码为空!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1866,6 +1876,10 @@ namespace GarleVan
 
         private void btn_ReadUserPwd_Click(object sender, EventArgs e)
         {
+            if (flagActivate)
+            {
+                return;
+            }
             if (this.tB_Code.Text == "")
             {
                 MessageBox.Show("机型代码为空!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1918,6 +1932,10 @@ namespace GarleVan
 
         private void btn_PlatformAutoRead_Click(object sender, EventArgs e)
         {
+            if (flagActivate)
+            {
+                return;
+            }
             if (this.tB_Code.Text == "")
             {
                 MessageBox.Show("机型代码为空!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2290,6 +2308,10 @@ namespace GarleVan
         /// <param name="e"></param>
         private void btn_UnicodeWrite_Click(object sender, EventArgs e)
         {
+            if (flagActivate)
+            {
+                return;
+            }
             if (this.tB_Code.Text == "")
             {
                 MessageBox.Show("机型代码为空!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -85,6 +85,32 @@ public class FailureTests
     }
 
     [Fact]
+    public void ClicksDuringASessionStartNoOther()
+    {
+        using (Responder device = new Responder(null))
+        using (Dialogs dialogs = new Dialogs())
+        {
+            FormMain form = Ui.Open();
+            ComboBox ports = Ui.Get<ComboBox>(form, "cbBComPort");
+            ports.Items.Add(Responder.Port);
+            ports.Text = Responder.Port;
+            Ui.Get<Button>(form, "btn_Read").PerformClick();
+            Assert.True(Ui.Pump(() => device.Frames.Count > 0, 5));
+            // A click on the port list turns the buttons back on during the session.
+            Ui.Raise(ports, "OnClick", System.EventArgs.Empty);
+            foreach (string button in Buttons)
+            {
+                Ui.Raise(Ui.Get<Button>(form, button), "OnClick", System.EventArgs.Empty);
+            }
+            Assert.True(Ui.Pump(() => !Ui.Get<bool>(form, "flagActivate"), 5));
+            Ui.Pump(() => false, 0.5);
+            Assert.Equal(new[] { "错误: 失败!" }, dialogs.Seen);
+            Assert.Equal(3, device.Frames.Count);
+            Ui.Close(form);
+        }
+    }
+
+    [Fact]
     public void NoReplyIsResentTwiceThenFails()
     {
         using (Responder device = new Responder(null))

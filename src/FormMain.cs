@@ -1430,6 +1430,10 @@ namespace GarleVan
                                             {
                                                 step = ACTIVATE_STEP.WR_USER_PASSWORD;
                                             }
+                                            else
+                                            {
+                                                step = ACTIVATE_STEP.WR_ENABLE_SET_5G;
+                                            }
                                         }
                                         else
                                         {

@@ -113,6 +113,7 @@ public class DeviceJobsTests
     [InlineData("博纳德", "URL", "0x0010 0x0011 0x0012 0x002B 0x001D", "0x0005 0x0010 0x0011 0x0012")]
     [InlineData("芯对讲", "DealerPassword", "0x0010 0x0011 0x0012 0x0014 0x002B 0x001D", "0x0005 0x0010 0x0011 0x0012")]
     [InlineData("芯对讲", "DealerMismatchUnticked", "0x0010 0x0011 0x0012 0x002B 0x001D", "0x0005 0x0010 0x0011 0x0012")]
+    [InlineData("芯对讲", "DealerMismatch", "0x0010 0x0011 0x0012 0x002B 0x001D", "0x0005 0x0010 0x0011 0x0012")]
     [InlineData("芯对讲", "Keys", "0x0010 0x0011 0x0012 0x002B 0x0126 0x0127 0x012F 0x001D", "0x0005 0x0010 0x0011 0x0012")]
     [InlineData("芯对讲", "Tts", "0x0010 0x0011 0x0012 0x002B 0x2006 0x001D", "0x0005 0x0010 0x0011 0x0012")]
     public void PlatformAndTicksChooseTheObjectsWrittenAndRead(string platform, string ticks, string written, string read)
@@ -132,6 +133,15 @@ public class DeviceJobsTests
             if (ticks == "DealerMismatchUnticked")
             {
                 Ui.Get<CheckBox>(form, "cB_UserPwd").Checked = false;
+            }
+            if (ticks == "DealerMismatch")
+            {
+                // The mismatch turns the buttons off; a click on a chosen port turns them on again.
+                Ui.Raise(Ui.Get<TextBox>(form, "tB_UserConfirmPwd"), "OnKeyUp", new KeyEventArgs(Keys.D1));
+                ComboBox ports = Ui.Get<ComboBox>(form, "cbBComPort");
+                ports.Items.Add(Ui.Port);
+                ports.Text = Ui.Port;
+                Ui.Raise(ports, "OnClick", EventArgs.Empty);
             }
             Ui.Run(form, "btn_Write");
             Ui.Get<TextBox>(form, "tB_ComPwd").Text = ticks == "DealerPassword" ? "5678" : "";

@@ -820,7 +820,7 @@ namespace GarleVan
                         tB_AccountAdd.Text = (Int32.Parse(tB_AccountAdd.Text.Trim()) + 1).ToString("00000");
                         break;
                     default:
-                        tB_AccountAdd.Text = (Int32.Parse(tB_AccountAdd.Text.Trim()) + 1).ToString("");
+                        tB_AccountAdd.Text = (Int64.Parse(tB_AccountAdd.Text.Trim()) + 1).ToString("");
                         break;
                 }
 

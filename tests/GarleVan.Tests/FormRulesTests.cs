@@ -174,6 +174,7 @@ public class FormRuleDetailTests
     [InlineData("ab99", "ab100")]
     [InlineData("a9", "a10")]
     [InlineData("acc", "acc1")]
+    [InlineData("tel13800138000", "tel13800138001")]
     public void AccountTrailingNumberStepsUp(string account, string next)
     {
         FormMain form = Ui.Open();

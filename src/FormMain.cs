@@ -530,7 +530,7 @@ namespace GarleVan
             ClearAdminPwdData();
             step = ACTIVATE_STEP.HANDSHAKE;
             processStep = PROCESS_STEP.HandleData;
-            Thread threadHandle = new Thread(new ThreadStart(this.CommunicationProcess));
+            Thread threadHandle = new Thread(new ThreadStart(this.RunCommunicationProcess));
             threadHandle.Start();
         }
         /// <summary>
@@ -593,7 +593,7 @@ namespace GarleVan
             
             step = ACTIVATE_STEP.HANDSHAKE;
             processStep = PROCESS_STEP.HandleData;
-            Thread threadHandle = new Thread(new ThreadStart(this.CommunicationProcess));
+            Thread threadHandle = new Thread(new ThreadStart(this.RunCommunicationProcess));
             threadHandle.Start();
         }
 
@@ -848,6 +848,26 @@ namespace GarleVan
             baseTimer.AutoReset = true;
             // 是否执行System.Timers.Timer.Elapsed事件
             baseTimer.Enabled = false;
+        }
+
+        /// <summary>
+        /// The worker thread's entry. A port that fails during a session, such as an unplugged
+        /// radio, ends the session as a failure, the way running out of retries does.
+        /// </summary>
+        private void RunCommunicationProcess()
+        {
+            try
+            {
+                CommunicationProcess();
+            }
+            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException || ex is InvalidOperationException)
+            {
+                baseTimer.Stop();
+                this.sP.Close();
+                this.flagActivate = false;
+                MessageBox.Show("失败!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Invoke(new dgtHandleComResult(this.HandlecComResult), false, null);
+            }
         }
 
         OP_DIR dir;
@@ -1930,7 +1950,7 @@ namespace GarleVan
             // This path does not call ClearAdminPwdData, so a "xlt@" password stays in the box.
             step = ACTIVATE_STEP.HANDSHAKE;
             processStep = PROCESS_STEP.HandleData;
-            Thread threadHandle = new Thread(new ThreadStart(this.CommunicationProcess));
+            Thread threadHandle = new Thread(new ThreadStart(this.RunCommunicationProcess));
             threadHandle.Start();
         }
 
@@ -1987,7 +2007,7 @@ namespace GarleVan
             this.password = tB_ComPwd.Text;
             step = ACTIVATE_STEP.HANDSHAKE;
             processStep = PROCESS_STEP.HandleData;
-            Thread threadHandle = new Thread(new ThreadStart(this.CommunicationProcess));
+            Thread threadHandle = new Thread(new ThreadStart(this.RunCommunicationProcess));
             threadHandle.Start();
         }
 
@@ -2370,7 +2390,7 @@ namespace GarleVan
             ClearAdminPwdData();
             step = ACTIVATE_STEP.HANDSHAKE;
             processStep = PROCESS_STEP.HandleData;
-            Thread threadHandle = new Thread(new ThreadStart(this.CommunicationProcess));
+            Thread threadHandle = new Thread(new ThreadStart(this.RunCommunicationProcess));
             threadHandle.Start();
         }
 

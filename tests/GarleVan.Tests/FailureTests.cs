@@ -111,6 +111,26 @@ public class FailureTests
     }
 
     [Fact]
+    public void UnpluggingDuringASessionFailsAndBringsTheButtonsBack()
+    {
+        using (Dialogs dialogs = new Dialogs())
+        {
+            FormMain form = Ui.Open();
+            using (Responder device = new Responder(null))
+            {
+                ComboBox ports = Ui.Get<ComboBox>(form, "cbBComPort");
+                ports.Items.Add(Responder.Port);
+                ports.Text = Responder.Port;
+                Ui.Get<Button>(form, "btn_Write").PerformClick();
+                Assert.True(Ui.Pump(() => device.Frames.Count > 0, 5));
+            }
+            Assert.True(Ui.Pump(() => !Ui.Get<bool>(form, "flagActivate") && Ui.Get<Button>(form, "btn_Write").Enabled, 5));
+            Assert.Equal(new[] { "错误: 失败!" }, dialogs.Seen);
+            Ui.Close(form);
+        }
+    }
+
+    [Fact]
     public void NoReplyIsResentTwiceThenFails()
     {
         using (Responder device = new Responder(null))

@@ -260,7 +260,10 @@ namespace GarleVan
                     string name = item.Properties["Name"].Value.ToString();
                     list.Add(name);
                 }
+                item.Dispose();
             }
+            collection.Dispose();
+            searcher.Dispose();
 
             return list;
         }

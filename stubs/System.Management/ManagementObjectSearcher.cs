@@ -10,7 +10,7 @@ using System.IO.Ports;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string queryString;
 
@@ -50,9 +50,14 @@ namespace System.Management
             }
             return collection;
         }
+
+        // Nothing native is held here, so there is nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable<ManagementObject>
+    public class ManagementObjectCollection : IEnumerable<ManagementObject>, IDisposable
     {
         internal readonly List<ManagementObject> Items = new List<ManagementObject>();
 
@@ -65,11 +70,19 @@ namespace System.Management
         {
             return GetEnumerator();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         public readonly Dictionary<string, PropertyData> Properties = new Dictionary<string, PropertyData>();
+
+        public void Dispose()
+        {
+        }
     }
 
     public class PropertyData

@@ -245,6 +245,9 @@ public class DeviceJobsTests
             Ui.Get<TextBox>(form, "tB_Code").Text = "SHX";
             Ui.Run(form, "btn_Read");
             Assert.Equal(choices, keys.Select(k => Ui.Get<ComboBox>(form, k).Text));
+            // A key value past the list shows as "无".
+            Ui.Call(form, "ReadKeyTableContent", 14, Ui.Get<ComboBox>(form, keys[0]));
+            Assert.Equal("无", Ui.Get<ComboBox>(form, keys[0]).Text);
             Ui.Close(form);
         }
     }

@@ -891,8 +891,9 @@ namespace GarleVan
 
             ErrorCntClr();
 
-            // flagActivate is cleared only at OVER, on an error code, or when retries run out.
-            // Each of these also stops the timer and closes the port before the UI is told.
+            // flagActivate is cleared only at OVER, on an error code, when retries run out, or
+            // when the port fails (in RunCommunicationProcess). Each of these also stops the
+            // timer and closes the port before the UI is told.
             while (this.flagActivate)
             {
                 // While flagRetry is set, the normal step handling is skipped and only the resend

@@ -138,10 +138,7 @@ public class DeviceJobsTests
             {
                 // The mismatch turns the buttons off; a click on a chosen port turns them on again.
                 Ui.Raise(Ui.Get<TextBox>(form, "tB_UserConfirmPwd"), "OnKeyUp", new KeyEventArgs(Keys.D1));
-                ComboBox ports = Ui.Get<ComboBox>(form, "cbBComPort");
-                ports.Items.Add(Ui.Port);
-                ports.Text = Ui.Port;
-                Ui.Raise(ports, "OnClick", EventArgs.Empty);
+                Ui.Raise(Ui.PickPort(form, Ui.Port), "OnClick", EventArgs.Empty);
             }
             Ui.Run(form, "btn_Write");
             Ui.Get<TextBox>(form, "tB_ComPwd").Text = ticks == "DealerPassword" ? "5678" : "";

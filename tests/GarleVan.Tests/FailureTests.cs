@@ -91,9 +91,7 @@ public class FailureTests
         using (Dialogs dialogs = new Dialogs())
         {
             FormMain form = Ui.Open();
-            ComboBox ports = Ui.Get<ComboBox>(form, "cbBComPort");
-            ports.Items.Add(Responder.Port);
-            ports.Text = Responder.Port;
+            ComboBox ports = Ui.PickPort(form, Responder.Port);
             Ui.Get<Button>(form, "btn_Read").PerformClick();
             Assert.True(Ui.Pump(() => device.Frames.Count > 0, 5));
             // A click on the port list turns the buttons back on during the session.
@@ -118,9 +116,7 @@ public class FailureTests
             FormMain form = Ui.Open();
             using (Responder device = new Responder(null))
             {
-                ComboBox ports = Ui.Get<ComboBox>(form, "cbBComPort");
-                ports.Items.Add(Responder.Port);
-                ports.Text = Responder.Port;
+                Ui.PickPort(form, Responder.Port);
                 Ui.Get<Button>(form, "btn_Write").PerformClick();
                 Assert.True(Ui.Pump(() => device.Frames.Count > 0, 5));
             }

@@ -83,12 +83,7 @@ static class Ui
     /// </summary>
     public static void Run(FormMain form, string button, string port = Port)
     {
-        ComboBox ports = Get<ComboBox>(form, "cbBComPort");
-        if (!ports.Items.Contains(port))
-        {
-            ports.Items.Add(port);
-        }
-        ports.Text = port;
+        PickPort(form, port);
         Button click = Get<Button>(form, button);
         if (click.FindForm() == form)
         {
@@ -100,6 +95,20 @@ static class Ui
             Raise(click, "OnClick", EventArgs.Empty);
         }
         Assert.True(Pump(() => !Get<bool>(form, "flagActivate") && Get<Button>(form, "btn_Write").Enabled, 15), "the session did not end");
+    }
+
+    /// <summary>
+    /// Chooses the port in the port list, adding it first when the list lacks it.
+    /// </summary>
+    public static ComboBox PickPort(FormMain form, string port)
+    {
+        ComboBox ports = Get<ComboBox>(form, "cbBComPort");
+        if (!ports.Items.Contains(port))
+        {
+            ports.Items.Add(port);
+        }
+        ports.Text = port;
+        return ports;
     }
 
     public static void Close(FormMain form)

@@ -131,7 +131,7 @@ namespace GarleVan
             {
                 // Restores the last folder used in the file dialog. An empty or null setting
                 // leaves the dialog default.
-                openFileDialog.InitialDirectory = Properties.Settings.Default.dirpath.ToString();
+                openFileDialog.InitialDirectory = Properties.Settings.Default.dirpath;
             }
 
             // Update serial port list
@@ -786,7 +786,7 @@ namespace GarleVan
         /// </summary>
         private void UpdateAccountTimes()
         {
-            int i, j;
+            int i;
             int len = this.tB_Account.Text.Length;
             string AccountStr = this.tB_Account.Text;
             char[] AccountStrChar = AccountStr.ToCharArray();
@@ -879,7 +879,6 @@ namespace GarleVan
             // HandlecComResult touches controls, so every call to it from this worker thread goes
             // through Invoke.
             dgtHandleComResult handle = new dgtHandleComResult(this.HandlecComResult);
-            string hexString = "0123456789ABCDEF";
             UserObjects dicesObj = new UserObjects();
             CommandUnit dicesUnit = new CommandUnit();
             byte[] tmp;
@@ -2264,10 +2263,7 @@ namespace GarleVan
         public static byte[] StringToByte(string s)
         {
             char[] cc = s.ToCharArray();
-            byte[] bytes;
-            StringBuilder builder = new StringBuilder();
-            bytes = Encoding.Unicode.GetBytes(cc, 0, cc.Length);
-            return bytes;
+            return Encoding.Unicode.GetBytes(cc, 0, cc.Length);
         }
 
         /// <summary>
@@ -2282,12 +2278,11 @@ namespace GarleVan
             int len = srcText.Length / 4;
             for (int i = 0; i <= len - 1; i++)
             {
-                string str = "";
-                str = src.Substring(0, 4).Substring(0);
+                string str = src.Substring(0, 4);
                 src = src.Substring(4);
                 byte[] bytes = new byte[2];
-                bytes[1] = byte.Parse(int.Parse(str.Substring(0, 2), System.Globalization.NumberStyles.HexNumber).ToString());
-                bytes[0] = byte.Parse(int.Parse(str.Substring(2, 2), System.Globalization.NumberStyles.HexNumber).ToString());
+                bytes[1] = byte.Parse(str.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+                bytes[0] = byte.Parse(str.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
                 dst += Encoding.Unicode.GetString(bytes);
             }
             return dst;

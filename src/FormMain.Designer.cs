@@ -1378,7 +1378,7 @@ namespace GarleVan
             this.cB_KeyEnable.TabIndex = 48;
             this.cB_KeyEnable.Text = "按键编程";
             this.cB_KeyEnable.UseVisualStyleBackColor = true;
-            this.cB_KeyEnable.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cB_KeyEnable.CheckedChanged += new System.EventHandler(this.cB_KeyEnable_CheckedChanged);
             // 
             // tabPage_Unicode
             // 

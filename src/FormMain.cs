@@ -2201,7 +2201,7 @@ namespace GarleVan
             }
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cB_KeyEnable_CheckedChanged(object sender, EventArgs e)
         {
             if (this.cB_KeyEnable.CheckState == CheckState.Checked)
             {

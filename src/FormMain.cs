@@ -2218,8 +2218,8 @@ namespace GarleVan
         /// </summary>
         private void ReadKeyTableContent(int index, ComboBox cb_keys)
         {
-            string[] KeyTable2 = new string[] { "无", "群组选择", "成员选择", "好友选择", "设备信息播报", "信号强度播报", "当前电量播报", "SIM卡快捷切换", "快捷单呼", "确定", "菜单", "返回", "背光", "静音"}; 
-            if (index < KeyTable2.Length)
+            string[] KeyTable = new string[] { "无", "群组选择", "成员选择", "好友选择", "设备信息播报", "信号强度播报", "当前电量播报", "SIM卡快捷切换", "快捷单呼", "确定", "菜单", "返回", "背光", "静音"}; 
+            if (index < KeyTable.Length)
             {
                 cb_keys.SelectedIndex = index;
             }

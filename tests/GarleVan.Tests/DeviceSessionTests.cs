@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GarleVan;
 using Xunit;
 
-public class DeviceJobsTests
+public class DeviceSessionTests
 {
     static void FillAccountPlatform(FormMain form)
     {
